@@ -26,7 +26,7 @@ pelota.transform.localPosition = new Vector3(-0.033605f, 0.0178f, 0);
 pelota.AddComponent<Collider2D>();
 var cuerpoPelota = pelota.AddComponent<Rigidbody2D>();
 var main = new GameObject("main");
-main.AddComponent<MainScript>();
+var mainScript = main.AddComponent<MainScript>();
 var texto1 = new GameObject("texto1").AddComponent<Text>();
 var texto2 = new GameObject("texto2").AddComponent<Text>();
 texto1.text = texto2.text = "000";
@@ -66,7 +66,7 @@ while ((linea = Console.ReadLine()) != null)
     EventSystem.current.pointerOverUI = clic;
     if (clic)
     {
-        pelota.SendMessage("Dispara");
+        pelotaScript.Dispara();
     }
     var solido = Array.Find(new[] { paleta, techo, piso, muro }, o => o.name == nombre);
     if (orden == "hit" && solido != null)
@@ -80,7 +80,7 @@ while ((linea = Console.ReadLine()) != null)
     }
     if (orden == "play")
     {
-        main.SendMessage("ClickBoton");
+        mainScript.ClickBoton();
     }
     foreach (var objeto in escena)
     {

@@ -17,7 +17,7 @@ public class MainScript : MonoBehaviour
 
     }
 
-    void ClickBoton()
+    public void ClickBoton()
     {
         print("lets go");
     }

@@ -20,7 +20,7 @@ public class PelotaScript : MonoBehaviour
         player2Score = 0;
     }
 
-    void Dispara()
+    public void Dispara()
     {
         //Desactivar Boton
         dispara1.gameObject.SetActive(false);
