@@ -53,8 +53,7 @@ public class PaletaScript : MonoBehaviour
         if (PosYPaleta > limiteSuperior)
         {
 
-            float posicionTemporal = limiteSuperior;
-            transform.position = new Vector3(PosXPaleta, posicionTemporal, 0);
+            transform.position = new Vector3(PosXPaleta, limiteSuperior, 0);
 
         }
         else if (PosYPaleta < limiteInferior)
