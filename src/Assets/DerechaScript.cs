@@ -44,10 +44,10 @@ public class DerechaScript : MonoBehaviour
         float posYChild = 0.0178f;
 
         pelota.transform.localPosition = new Vector3(posXChild, posYChild, 0f);
-        PelotaScript PelotaScript = pelota.GetComponent<PelotaScript>();
+        PelotaScript pelotaScript = pelota.GetComponent<PelotaScript>();
 
         //Pelota se reinicia
-        PelotaScript.prepared = true;
+        pelotaScript.prepared = true;
 
         //Contador
 
